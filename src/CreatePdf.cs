@@ -31,13 +31,17 @@ namespace CreatePdfFromPs
                 // back.
                 moAcadApp.GetType().InvokeMember("FileToPDF", System.Reflection.BindingFlags.InvokeMethod, null, moAcadApp, eParam);
                 System.Runtime.InteropServices.Marshal.ReleaseComObject(moAcadApp);
+                moAcadApp = null;
                 oReturn = 1;
             }
             catch(Exception ex)
             {
-                // Any failure, including a missing ProgID or COM error, ends here and leaves the
-                // COM object unreleased.
+                // Any failure, including a missing ProgID or COM error, ends here and releases the
+                // COM object if one was created.
                 rsErr = ex.Message;
+                if (moAcadApp != null)
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(moAcadApp);
+                moAcadApp = null;
                 oReturn = -1; 
                 return oReturn;        
             }
